@@ -1,5 +1,6 @@
 // Stand-in for RhinoCommon's AreaMassProperties, which the Rhino3dm package lacks: only the
-// members that TELVEDEX.Core calls. It integrates the surface's area over its whole domain.
+// members that TELVEDEX.Core calls. It integrates the surface's area over its whole domain; a trimmed
+// face is measured as its untrimmed surface.
 using System.Collections.Generic;
 
 namespace Rhino.Geometry;
