@@ -1,7 +1,8 @@
 // Stand-in for RhinoCommon's AreaMassProperties, which the Rhino3dm package lacks: only the
-// members that TELVEDEX.Core calls. It integrates the surface's area over its whole domain; a trimmed
-// face is measured as its untrimmed surface.
+// members that TELVEDEX.Core calls. A surface's area is integrated over its whole domain, a Brep's over
+// the inside of each face's trim loops.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Rhino.Geometry;
 
@@ -28,6 +29,37 @@ public class AreaMassProperties
                 if (!surface.Evaluate(u, v, 1, out _, out var derivatives))
                     return null;
                 area += Vector3d.CrossProduct(derivatives[0], derivatives[1]).Length * uWeight * vWeight;
+            }
+        }
+        return double.IsFinite(area) ? new() { Area = area } : null;
+    }
+
+    public static AreaMassProperties Compute(Brep brep)
+    {
+        if (brep == null)
+            return null;
+
+        // Green's theorem: the area inside a face's loops is the loop integral of F dv, where F integrates
+        // |Su x Sv| along u from the domain's start. Outer loops run counterclockwise and inner loops
+        // clockwise, so holes are taken away.
+        double area = 0;
+        foreach (var face in brep.Faces)
+        {
+            foreach (var trim in face.Loops.SelectMany(loop => loop.Trims))
+            {
+                var spans = Enumerable.Range(0, trim.SpanCount).Select(i => trim.SpanDomain(i).Min).Append(trim.Domain.Max);
+                foreach (var (t, tWeight) in Points(spans.ToArray()))
+                {
+                    // The trim's point (u, v) and its derivative; F runs over the face's u knots up to u.
+                    var point = trim.DerivativeAt(t, 1);
+                    var knots = face.GetSpanVector(0).Where(knot => knot < point[0].X).Append(point[0].X);
+                    foreach (var (u, uWeight) in Points(knots.ToArray()))
+                    {
+                        if (!face.Evaluate(u, point[0].Y, 1, out _, out var derivatives))
+                            return null;
+                        area += Vector3d.CrossProduct(derivatives[0], derivatives[1]).Length * uWeight * point[1].Y * tWeight;
+                    }
+                }
             }
         }
         return double.IsFinite(area) ? new() { Area = area } : null;

@@ -34,4 +34,14 @@ public class AreaCalculatorTests
     {
         Assert.Null(new AreaCalculator().CalculateArea(new Brep()));
     }
+
+    [Fact]
+    public void CalculateArea_TrimmedFace_CountsOnlyTheAreaInsideItsTrims()
+    {
+        var square = new PolylineCurve(new[] { new Point3d(0, 0, 0), new Point3d(4, 0, 0), new Point3d(4, 4, 0), new Point3d(0, 4, 0), new Point3d(0, 0, 0) });
+        var plate = Brep.CreateTrimmedPlane(Plane.WorldXY, square);
+        plate.Loops.AddPlanarFaceLoop(0, BrepLoopType.Inner, new Curve[] { new ArcCurve(new Circle(new Point3d(2, 2, 0), 1)) });
+
+        Assert.Equal(16 - Math.PI, new AreaCalculator().CalculateArea(plate).Value, 1e-6);
+    }
 }

@@ -49,9 +49,9 @@ public class AreaCalculator
                     double totalArea = 0;
                     foreach (var face in brep.Faces)
                     {
-                        // Each face is measured as its own surface and faces that fail are
+                        // Each face is measured inside its trims and faces that fail are
                         // skipped.
-                        var faceProps = AreaMassProperties.Compute((Surface)face);
+                        var faceProps = AreaMassProperties.Compute(face.DuplicateFace(false));
                         if (faceProps != null)
                         {
                             totalArea += faceProps.Area;
