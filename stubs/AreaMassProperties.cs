@@ -45,6 +45,7 @@ public class AreaMassProperties
         double area = 0;
         foreach (var face in brep.Faces)
         {
+            var uKnots = face.GetSpanVector(0);
             foreach (var trim in face.Loops.SelectMany(loop => loop.Trims))
             {
                 var spans = Enumerable.Range(0, trim.SpanCount).Select(i => trim.SpanDomain(i).Min).Append(trim.Domain.Max);
@@ -52,7 +53,7 @@ public class AreaMassProperties
                 {
                     // The trim's point (u, v) and its derivative; F runs over the face's u knots up to u.
                     var point = trim.DerivativeAt(t, 1);
-                    var knots = face.GetSpanVector(0).Where(knot => knot < point[0].X).Append(point[0].X);
+                    var knots = uKnots.Where(knot => knot < point[0].X).Append(point[0].X);
                     foreach (var (u, uWeight) in Points(knots.ToArray()))
                     {
                         if (!face.Evaluate(u, point[0].Y, 1, out _, out var derivatives))
