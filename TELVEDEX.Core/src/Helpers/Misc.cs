@@ -21,8 +21,7 @@ public static class Misc
         {
             // Backslashes are turned into forward slashes so the same relative name works on Mac.
             fileName = fileName.Replace(@"\", @"/");
-            string filePath = Path.Combine(assemblyFolder, fileName);
-            return filePath;
+            return Path.Combine(assemblyFolder, fileName);
         }
         else
         {
